@@ -1,0 +1,3 @@
+internal partial class CryptoSession : ICryptoSession, ICryptoProvider
+{
+}

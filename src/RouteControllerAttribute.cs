@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.CompilerServices;
+
+/// <summary>
+/// Only classes can carry this attribute, and subclasses inherit it.
+/// </summary>
+[global::System.AttributeUsage(global::System.AttributeTargets.Class, Inherited = true)]
+public class RouteControllerAttribute : Attribute
+{
+  /// <summary>
+  /// 路由的Action转发到的Controller名称。
+  /// </summary>
+  public readonly string ControllerName;
+}

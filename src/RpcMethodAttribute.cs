@@ -1,0 +1,10 @@
+using System;
+
+/// <summary>
+/// Only methods can carry this, and AllowMultiple defaults to false, so one per method.
+/// </summary>
+[AttributeUsage(AttributeTargets.Method)]
+public class RpcMethodAttribute : Attribute
+{
+	public readonly string Name;
+}

@@ -1,0 +1,10 @@
+using System;
+
+/// <summary>
+/// Allowed only on interfaces, so each remote service is declared as an interface.
+/// </summary>
+[AttributeUsage(AttributeTargets.Interface)]
+public class RpcServiceAttribute : Attribute
+{
+	public readonly string Name;
+}

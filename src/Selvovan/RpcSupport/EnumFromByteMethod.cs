@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Selvovan.RpcSupport.Protobuf;
+using Google.Protobuf;
+
+namespace Selvovan.RpcSupport
+{
+    public class EnumFromByteMethod : FromByteMethod
+    {
+        private readonly Type _enumType;
+
+        protected override object FromBytesArray(Type type, BinaryValue binaryValue)
+        {
+            var arrayParam = type.GetElementTypeOfArrayOrThrow();
+            var objects = new List<int>();
+            foreach (var bytes in binaryValue.Value)
+            {
+                // The result is an int[], not an array of the enum type.
+                objects.Add(FromBytesOne(bytes, arrayParam) as int? ?? 0);
+            }
+
+            return objects.ToArray();
+        }
+
+        protected override object FromBytesOne(ByteString bytes, Type elementType)
+        {
+            // The value arrives as the decimal text of the underlying int. Enum.Parse accepts a
+            // number even if no member has it, and non-numeric text throws.
+            int tmp = int.Parse(bytes.ToStringUtf8());
+            return (int)Enum.Parse(_enumType, tmp.ToString());
+        }
+    }
+}

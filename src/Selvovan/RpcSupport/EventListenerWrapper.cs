@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Reflection;
+using Selvovan.RpcSupport.Protobuf;
+
+namespace Selvovan.RpcSupport
+{
+    /// <summary>
+    /// Binds one listener object to its event methods, keyed by listener name and event name.
+    /// </summary>
+    public class EventListenerWrapper
+    {
+        private readonly ConcurrentDictionary<EventEndPoint, EventMethod> _eventMethods;
+        private readonly object _eventListener;
+
+        public bool HasEvent(EventResponse eventResponse)
+        {
+            return _eventMethods.ContainsKey(new EventEndPoint(eventResponse));
+        }
+
+        public void ExecuteEvent(EventResponse eventResponse)
+        {
+            // Events with no matching method are ignored.
+            if (!_eventMethods.TryGetValue(new EventEndPoint(eventResponse), out var eventMethod))
+            {
+                return;
+            }
+
+            // Arguments map to parameters by position; more arguments than parameters throws
+            // IndexOutOfRangeException.
+            var parameters = eventResponse.Args
+                .Select((arg, i) => eventMethod.FromBytesMethods[i].FromBytes(eventMethod.Method.GetParameters()[i].ParameterType, arg)).ToArray();
+            // Exceptions thrown by the listener come back wrapped in TargetInvocationException.
+            eventMethod.Method.Invoke(_eventListener, parameters);
+        }
+        
+        private class EventEndPoint
+        {
+            private readonly string _listenerName;
+            private readonly string _eventName;
+
+            /// <summary>
+            /// Hashes the joined "listener.event" text. Equals compares each name, so pairs that
+            /// join to the same text share a hash but stay distinct.
+            /// </summary>
+            public override int GetHashCode()
+            {
+                return $"{_listenerName}.{_eventName}".GetHashCode();
+            }
+
+            public override bool Equals(object o)
+            {
+                if (!(o is EventEndPoint ee))
+                {
+                    return false;
+                }
+
+                return _listenerName.Equals(ee._listenerName) && _eventName.Equals(ee._eventName);
+            }
+
+            public override string ToString()
+            {
+                return $"{_listenerName}.{_eventName}";
+            }
+        }
+
+        private class EventMethod
+        {
+            private readonly MethodInfo _methodInfo;
+            private readonly FromByteMethod[] _fromBytes;
+
+            public MethodInfo Method => _methodInfo;
+
+            public FromByteMethod[] FromBytesMethods => _fromBytes;
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace Selvovan.RpcSupport
+{
+    /// <summary>
+    /// Marks a service method as a remote call; Encryption selects encrypted payloads.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    public class RpcAttribute : Attribute
+    {
+        public readonly string Name;
+        public readonly bool Encryption;
+    }
+}
