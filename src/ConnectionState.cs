@@ -1,3 +1,7 @@
+/// <summary>
+/// Values are 0 to 4 in declaration order, so reordering them changes any stored or compared
+/// numbers.
+/// </summary>
 public enum ConnectionState
 {
 	/// <summary>
@@ -5,5 +9,7 @@ public enum ConnectionState
 	/// </summary>
 	Connected = 0,
 	ConnectionFailed = 1,
-	Disconnected = 2
+	Disconnected = 2,
+	Connecting = 3,
+	Disconnecting = 4
 }

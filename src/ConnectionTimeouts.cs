@@ -16,11 +16,11 @@ public class ConnectionTimeouts
 	{
 		get
 		{
-			int result = default(int);
-			return result;
+			return connectTimeout > 0 ? connectTimeout : DefaultTimeoutMilliseconds;
 		}
 		set
 		{
+			connectTimeout = value;
 		}
 	}
 
@@ -28,11 +28,11 @@ public class ConnectionTimeouts
 	{
 		get
 		{
-			int result = default(int);
-			return result;
+			return ioTimeout > 0 ? ioTimeout : DefaultTimeoutMilliseconds;
 		}
 		set
 		{
+			ioTimeout = value;
 		}
 	}
 }

@@ -35,11 +35,11 @@ public class ServerEndpoint
 	{
 		get
 		{
-			string result = default(string);
-			return result;
+			return host;
 		}
 		set
 		{
+			host = value;
 		}
 	}
 
@@ -47,11 +47,11 @@ public class ServerEndpoint
 	{
 		get
 		{
-			string result = default(string);
-			return result;
+			return string.IsNullOrEmpty(serverName) ? host : serverName;
 		}
 		set
 		{
+			serverName = value;
 		}
 	}
 
@@ -59,11 +59,11 @@ public class ServerEndpoint
 	{
 		get
 		{
-			int result = default(int);
-			return result;
+			return port;
 		}
 		set
 		{
+			port = value;
 		}
 	}
 
@@ -71,11 +71,11 @@ public class ServerEndpoint
 	{
 		get
 		{
-			int result = default(int);
-			return result;
+			return tlsPort;
 		}
 		set
 		{
+			tlsPort = value;
 		}
 	}
 
@@ -83,11 +83,11 @@ public class ServerEndpoint
 	{
 		get
 		{
-			bool result = default(bool);
-			return result;
+			return useTls;
 		}
 		set
 		{
+			useTls = value;
 		}
 	}
 
@@ -95,11 +95,11 @@ public class ServerEndpoint
 	{
 		get
 		{
-			int result = default(int);
-			return result;
+			return retryCount;
 		}
 		set
 		{
+			retryCount = value;
 		}
 	}
 
@@ -107,11 +107,11 @@ public class ServerEndpoint
 	{
 		get
 		{
-			int result = default(int);
-			return result;
+			return retryDelay;
 		}
 		set
 		{
+			retryDelay = value;
 		}
 	}
 
@@ -122,15 +122,13 @@ public class ServerEndpoint
 	{
 		get
 		{
-			int result = default(int);
-			return result;
+			return useTls ? tlsPort : port;
 		}
 	}
 
 	public static ServerEndpoint ForHost(string host, int port)
 	{
-		ServerEndpoint result = default(ServerEndpoint);
-		return result;
+		return new ServerEndpoint { Host = host, Port = port };
 	}
 
 	/// <summary>
@@ -138,7 +136,6 @@ public class ServerEndpoint
 	/// </summary>
 	public static ServerEndpoint ForTlsHost(string host, int tlsPort)
 	{
-		ServerEndpoint result = default(ServerEndpoint);
-		return result;
+		return new ServerEndpoint { Host = host, TlsPort = tlsPort, UseTls = true };
 	}
 }

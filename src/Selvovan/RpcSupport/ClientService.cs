@@ -58,6 +58,21 @@ namespace Selvovan.RpcSupport
 
         private bool _pongSignal = false;
         private readonly Stopwatch _pingPongWatch;
+        private long _lastRequestId;
+
+        public ClientService()
+        {
+            _pingPongWatch = Stopwatch.StartNew();
+            ConnectionState = ConnectionState.Disconnected;
+        }
+
+        /// <summary>
+        /// Ids for typed calls, unique across every proxy of this instance.
+        /// </summary>
+        internal long NextRequestId()
+        {
+            return Interlocked.Increment(ref _lastRequestId);
+        }
 
         private Encryption _encryption;
         /// <summary>
@@ -148,8 +163,27 @@ namespace Selvovan.RpcSupport
                     // ConnectionFailed is not raised.
                     ConnectionFail(DisconnectCause.ConnectionTimeout);
                     Logger.Instance.Exception(new RpcTimeoutException("Connection timeout " + _connectionTimeoutMs + "ms"));
+                    CloseTcpClient();
+                    ConnectionState = ConnectionState.Disconnected;
                     return;
                 }
+
+                // A refused connect also completes the wait; EndConnect tells it apart.
+                try
+                {
+                    TcpClient.EndConnect(connectResult);
+                }
+                catch (SocketException e)
+                {
+                    Logger.Instance.Exception(new RpcLibraryException($"Could not connect to {host}:{port}", e));
+                    CloseTcpClient();
+                    ConnectionState = ConnectionState.Disconnected;
+                    return;
+                }
+
+                // Ping times start afresh, or a connect made long after the last one would fail at
+                // once.
+                _lastReceivedPingTime = _lastSentPingTime = _pingPongWatch.ElapsedMilliseconds;
 
                 // The workers start before the state becomes Connected. Until then, a failure they
                 // report is dropped by ConnectionFail's state check.
@@ -164,7 +198,7 @@ namespace Selvovan.RpcSupport
 
         /// <summary>
         /// A literal address skips DNS. Otherwise the first DNS address is taken, and null comes
-        /// back if the lookup outlasts the connection timeout or returns no addresses.
+        /// back if the lookup fails, outlasts the connection timeout or returns no addresses.
         /// </summary>
         private IPAddress ResolveHost(string host)
         {
@@ -172,13 +206,20 @@ namespace Selvovan.RpcSupport
             {
                 var endPointsTask = Dns.GetHostEntryAsync(host);
 
-                if (endPointsTask.Wait((int)_connectionTimeoutMs))
+                try
                 {
-                    var endPoints = endPointsTask.Result.AddressList;
-                    if (endPoints.Length > 0)
+                    if (endPointsTask.Wait((int)_connectionTimeoutMs))
                     {
-                        ipAddress = endPoints[0];
+                        var endPoints = endPointsTask.Result.AddressList;
+                        if (endPoints.Length > 0)
+                        {
+                            ipAddress = endPoints[0];
+                        }
                     }
+                }
+                catch (AggregateException)
+                {
+                    // A failed lookup leaves ipAddress null too.
                 }
             }
 
@@ -212,6 +253,7 @@ namespace Selvovan.RpcSupport
                 // Handlers run on whichever thread called Disconnect, which can be a worker
                 // thread, and see the state already Disconnected.
                 _disconnected?.Invoke();
+                OnDisconnected();
             }
         }
 
@@ -427,6 +469,7 @@ namespace Selvovan.RpcSupport
             }
 
             _connectionFailed?.Invoke(cause);
+            OnConnectionFailed(cause);
             // The remote endpoint is read here, before Disconnect closes the client.
             Logger.Instance.Exception(
                 new RpcLibraryException($"Connection failed, cause: {cause}, host: {((IPEndPoint)TcpClient.Client.RemoteEndPoint).Address}, port: {((IPEndPoint)TcpClient.Client.RemoteEndPoint).Port}"));
@@ -563,9 +606,14 @@ namespace Selvovan.RpcSupport
         private void ReceiveResponse(byte[] data)
         {
             var response = RpcResponse.Parser.ParseFrom(data);
-            // A negative Id marks a server-pushed event, and the same bytes are parsed again as
-            // EventResponse. Other ids go to the response store for SendRequest to claim.
-            if (response.Id < 0)
+            // Id long.MaxValue is the pong. A negative Id marks a server-pushed event, and the same
+            // bytes are parsed again as EventResponse. Other ids go to the response store for
+            // SendRequest to claim.
+            if (response.Id == long.MaxValue)
+            {
+                ReceivePong();
+            }
+            else if (response.Id < 0)
             {
                 _events.Add(EventResponse.Parser.ParseFrom(data));
             }

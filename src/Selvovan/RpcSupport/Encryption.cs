@@ -10,6 +10,18 @@ namespace Selvovan.RpcSupport
         private readonly AesManaged _aesManaged;
 
         /// <summary>
+        /// The IV's UTF-8 bytes are zero-padded, or cut, to the 16 bytes of an AES block.
+        /// </summary>
+        public Encryption(string key, string iv)
+        {
+            _aesManaged = new AesManaged
+            {
+                Key = GetKeyAsBytes(key),
+                IV = Encoding.UTF8.GetBytes(iv).Concat(new byte[16]).Take(16).ToArray()
+            };
+        }
+
+        /// <summary>
         /// UTF-8 bytes are zero-padded to 32, giving an AES-256 key; a 10-byte key gets 22 zero
         /// bytes. The limit counts bytes, so 11 three-byte characters exceed it.
         /// </summary>
@@ -40,14 +52,14 @@ namespace Selvovan.RpcSupport
 
         public BinaryValue Encrypt(BinaryValue value)
         {
-            var tmp = Encrypt(value.Value.ToArray());
-            return new BinaryValue { Value = Google.Protobuf.ByteString.CopyFrom(tmp) };
+            var tmp = value.Value.Select(bytes => Google.Protobuf.ByteString.CopyFrom(Encrypt(bytes.ToByteArray())));
+            return new BinaryValue { Value = { tmp } };
         }
 
         public BinaryValue Decrypt(BinaryValue value)
         {
-            var tmp = Decrypt(value.Value.ToArray());
-            return new BinaryValue { Value = Google.Protobuf.ByteString.CopyFrom(tmp) };
+            var tmp = value.Value.Select(bytes => Google.Protobuf.ByteString.CopyFrom(Decrypt(bytes.ToByteArray())));
+            return new BinaryValue { Value = { tmp } };
         }
     }
 }

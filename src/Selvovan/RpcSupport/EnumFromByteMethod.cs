@@ -10,6 +10,11 @@ namespace Selvovan.RpcSupport
     {
         private readonly Type _enumType;
 
+        public EnumFromByteMethod(Type enumType)
+        {
+            _enumType = enumType;
+        }
+
         protected override object FromBytesArray(Type type, BinaryValue binaryValue)
         {
             var arrayParam = type.GetElementTypeOfArrayOrThrow();
@@ -28,7 +33,7 @@ namespace Selvovan.RpcSupport
             // The value arrives as the decimal text of the underlying int. Enum.Parse accepts a
             // number even if no member has it, and non-numeric text throws.
             int tmp = int.Parse(bytes.ToStringUtf8());
-            return (int)Enum.Parse(_enumType, tmp.ToString());
+            return (int)System.Enum.Parse(_enumType, tmp.ToString());
         }
     }
 }

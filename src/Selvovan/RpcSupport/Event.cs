@@ -9,5 +9,10 @@ namespace Selvovan.RpcSupport
     public class Event : Attribute
     {
         public readonly string name;
+
+        public Event(string name)
+        {
+            this.name = name;
+        }
     }
 }

@@ -9,5 +9,10 @@ namespace Selvovan.RpcSupport
     public class EventListener : Attribute
     {
         public readonly string name;
+
+        public EventListener(string name)
+        {
+            this.name = name;
+        }
     }
 }

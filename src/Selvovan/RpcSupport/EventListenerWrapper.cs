@@ -14,6 +14,24 @@ namespace Selvovan.RpcSupport
         private readonly ConcurrentDictionary<EventEndPoint, EventMethod> _eventMethods;
         private readonly object _eventListener;
 
+        /// <summary>
+        /// Takes each method of the listener that carries both [EventListener] and [Event].
+        /// </summary>
+        public EventListenerWrapper(object eventListener)
+        {
+            _eventListener = eventListener;
+            _eventMethods = new ConcurrentDictionary<EventEndPoint, EventMethod>();
+            foreach (var method in eventListener.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                var listener = AttributeUtils.GetAttribute<EventListener>(method);
+                var @event = AttributeUtils.GetAttribute<Event>(method);
+                if (listener != null && @event != null)
+                {
+                    _eventMethods[new EventEndPoint(listener.name, @event.name)] = new EventMethod(method);
+                }
+            }
+        }
+
         public bool HasEvent(EventResponse eventResponse)
         {
             return _eventMethods.ContainsKey(new EventEndPoint(eventResponse));
@@ -39,6 +57,16 @@ namespace Selvovan.RpcSupport
         {
             private readonly string _listenerName;
             private readonly string _eventName;
+
+            public EventEndPoint(EventResponse eventResponse) : this(eventResponse.ListenerName, eventResponse.EventName)
+            {
+            }
+
+            public EventEndPoint(string listenerName, string eventName)
+            {
+                _listenerName = listenerName;
+                _eventName = eventName;
+            }
 
             /// <summary>
             /// Hashes the joined "listener.event" text. Equals compares each name, so pairs that
@@ -69,6 +97,12 @@ namespace Selvovan.RpcSupport
         {
             private readonly MethodInfo _methodInfo;
             private readonly FromByteMethod[] _fromBytes;
+
+            public EventMethod(MethodInfo methodInfo)
+            {
+                _methodInfo = methodInfo;
+                _fromBytes = methodInfo.GetParameters().Select(p => FromByteMethod.For(p.ParameterType)).ToArray();
+            }
 
             public MethodInfo Method => _methodInfo;
 

@@ -10,5 +10,14 @@ namespace Selvovan.RpcSupport
     {
         public readonly string Name;
         public readonly bool Encryption;
+
+        /// <summary>
+        /// Without a name, the method's own name is sent.
+        /// </summary>
+        public RpcAttribute(string name = null, bool encryption = false)
+        {
+            Name = name;
+            Encryption = encryption;
+        }
     }
 }

@@ -11,5 +11,14 @@ namespace Selvovan.RpcSupport
         public readonly ToByteMethod[] ParamToBytes;
         public readonly FromByteMethod ReturnFromBytes;
         public readonly bool Encryption;
+
+        public RpcParameters(string serviceName, string methodName, ToByteMethod[] paramToBytes, FromByteMethod returnFromBytes, bool encryption)
+        {
+            ServiceName = serviceName;
+            MethodName = methodName;
+            ParamToBytes = paramToBytes;
+            ReturnFromBytes = returnFromBytes;
+            Encryption = encryption;
+        }
     }
 }

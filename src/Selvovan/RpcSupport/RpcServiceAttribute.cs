@@ -9,5 +9,15 @@ namespace Selvovan.RpcSupport
     public class RpcServiceAttribute : Attribute
     {
         public readonly string Name;
+        public readonly bool UseEncryption;
+
+        /// <summary>
+        /// A method's payload is encrypted only when useEncryption is set here and on its [Rpc].
+        /// </summary>
+        public RpcServiceAttribute(string name, bool useEncryption = false)
+        {
+            Name = name;
+            UseEncryption = useEncryption;
+        }
     }
 }

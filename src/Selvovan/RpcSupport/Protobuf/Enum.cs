@@ -11,15 +11,15 @@ namespace Selvovan.RpcSupport.Protobuf {
   /// &lt;&lt; 3, varint wire type 0).
   /// </summary>
   public sealed class Enum : pb::IMessage<Enum> {
-    private static readonly pb::MessageParser<Enum> _parser;
-    public static pb::MessageParser<Enum> Parser { get { return null; } }
+    private static readonly pb::MessageParser<Enum> _parser = new pb::MessageParser<Enum>(() => new Enum());
+    public static pb::MessageParser<Enum> Parser { get { return _parser; } }
 
     public static pbr::MessageDescriptor Descriptor {
-      get { return null; }
+      get { return global::Selvovan.RpcSupport.Protobuf.EnumReflection.Descriptor.MessageTypes[0]; }
     }
 
     pbr::MessageDescriptor pb::IMessage.Descriptor {
-      get { return null; }
+      get { return Descriptor; }
     }
 
     /// <summary>
@@ -29,43 +29,82 @@ namespace Selvovan.RpcSupport.Protobuf {
     private int value_;
 
     public int Value {
-      get { return default(int); }
-      set {}
+      get { return value_; }
+      set {
+        value_ = value;
+      }
     }
 
     public override bool Equals(object other) {
-      return default(bool);
+      return Equals(other as Enum);
     }
 
     public bool Equals(Enum other) {
-      return default(bool);
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      return Value == other.Value;
     }
 
     public Enum Clone() {
-      return null;
+      return new Enum { Value = Value };
     }
 
     public override int GetHashCode() {
-      return default(int);
+      int hash = 1;
+      if (Value != 0) hash ^= Value.GetHashCode();
+      return hash;
     }
 
     public override string ToString() {
-      return null;
+      return pb::JsonFormatter.ToDiagnosticString(this);
     }
 
     /// <summary>
     /// Protobuf omits a field equal to zero on the wire, so a zero Value reads back the same as an
     /// unset one.
     /// </summary>
-    public void WriteTo(pb::CodedOutputStream output) {}
-
-    public int CalculateSize() {
-      return default(int);
+    public void WriteTo(pb::CodedOutputStream output) {
+      if (Value != 0) {
+        output.WriteRawTag(8);
+        output.WriteInt32(Value);
+      }
     }
 
-    public void MergeFrom(Enum other) {}
+    public int CalculateSize() {
+      int size = 0;
+      if (Value != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(Value);
+      }
+      return size;
+    }
 
-    public void MergeFrom(pb::CodedInputStream input) {}
+    public void MergeFrom(Enum other) {
+      if (other == null) {
+        return;
+      }
+      if (other.Value != 0) {
+        Value = other.Value;
+      }
+    }
+
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+        switch(tag) {
+          default:
+            input.SkipLastField();
+            break;
+          case 8: {
+            Value = input.ReadInt32();
+            break;
+          }
+        }
+      }
+    }
 
   }
 
