@@ -3,7 +3,8 @@ using System;
 namespace Selvovan.RpcSupport
 {
     /// <summary>
-    /// Marks a method as an event listener bound to the event given in name.
+    /// Marks a method as an event listener; name is the listener name that, with [Event], an event
+    /// is matched by.
     /// </summary>
     [AttributeUsage(AttributeTargets.Method)]
     public class EventListener : Attribute
