@@ -125,7 +125,7 @@ namespace Selvovan.RpcSupport.Stubs
                     new Thread(() => ServeLoop(client)) { IsBackground = true, Name = "stub client" }.Start();
                 }
             }
-            catch (SocketException)
+            catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
             {
                 // The listener was stopped.
             }
@@ -162,7 +162,7 @@ namespace Selvovan.RpcSupport.Stubs
                     }
                 }
             }
-            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is EndOfStreamException)
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is InvalidOperationException)
             {
                 // The client or Stop closed the connection.
             }

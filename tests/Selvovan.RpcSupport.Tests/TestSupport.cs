@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using Xunit;
 
@@ -109,6 +110,21 @@ namespace Selvovan.RpcSupport.Tests
         {
             Client.Disconnect();
             Server.Stop();
+        }
+    }
+
+    /// <summary>
+    /// The test host keeps one pool thread busy and each test blocks another, while Connect waits
+    /// for a socket completion that runs on the pool: with the default minimum of one thread a
+    /// core, that completion could wait half a second for the pool to grow, past a test's
+    /// ConnectionTimeout.
+    /// </summary>
+    internal static class ThreadPoolMinimum
+    {
+        [ModuleInitializer]
+        internal static void Raise()
+        {
+            ThreadPool.SetMinThreads(8, 8);
         }
     }
 

@@ -184,6 +184,7 @@ namespace Selvovan.RpcSupport
                 // Ping times start afresh, or a connect made long after the last one would fail at
                 // once.
                 _lastReceivedPingTime = _lastSentPingTime = _pingPongWatch.ElapsedMilliseconds;
+                _remoteEndPoint = new IPEndPoint(ipAddress, port);
 
                 // The workers start before the state becomes Connected. Until then, a failure they
                 // report is dropped by ConnectionFail's state check.
@@ -315,8 +316,14 @@ namespace Selvovan.RpcSupport
             }
 
             // The interrupt lands only when the thread next sleeps or blocks in a wait, and
-            // ThreadInterruptedException then ends its loop.
-            _sendThread.Interrupt();
+            // ThreadInterruptedException then ends its loop. A worker that reaches here through
+            // ConnectionFail is not interrupted, or the interrupt would land in the rest of
+            // Disconnect; its loop ends on its own once ConnectionFail returns.
+            if (_sendThread != Thread.CurrentThread)
+            {
+                _sendThread.Interrupt();
+            }
+
             _sendThread = null;
         }
 
@@ -342,7 +349,11 @@ namespace Selvovan.RpcSupport
                 return;
             }
 
-            _receiveThread.Interrupt();
+            if (_receiveThread != Thread.CurrentThread)
+            {
+                _receiveThread.Interrupt();
+            }
+
             _receiveThread = null;
         }
 
@@ -368,7 +379,11 @@ namespace Selvovan.RpcSupport
                 return;
             }
 
-            _monitoringThread.Interrupt();
+            if (_monitoringThread != Thread.CurrentThread)
+            {
+                _monitoringThread.Interrupt();
+            }
+
             _monitoringThread = null;
         }
 
@@ -402,7 +417,7 @@ namespace Selvovan.RpcSupport
         {
             try
             {
-                while (true)
+                while (_monitoringThread == Thread.CurrentThread)
                 {
                     long startMs = _pingPongWatch.ElapsedMilliseconds;
                     if (!MonitoringUpdate())
@@ -470,9 +485,10 @@ namespace Selvovan.RpcSupport
 
             _connectionFailed?.Invoke(cause);
             OnConnectionFailed(cause);
-            // The remote endpoint is read here, before Disconnect closes the client.
+            // The endpoint is the one Connect connected to: the socket's own can no longer be read
+            // once the peer has reset the link.
             Logger.Instance.Exception(
-                new RpcLibraryException($"Connection failed, cause: {cause}, host: {((IPEndPoint)TcpClient.Client.RemoteEndPoint).Address}, port: {((IPEndPoint)TcpClient.Client.RemoteEndPoint).Port}"));
+                new RpcLibraryException($"Connection failed, cause: {cause}, host: {_remoteEndPoint.Address}, port: {_remoteEndPoint.Port}"));
             Disconnect();
         }
 
@@ -480,7 +496,7 @@ namespace Selvovan.RpcSupport
         {
             try
             {
-                while (true)
+                while (_sendThread == Thread.CurrentThread)
                 {
                     long startMs = _pingPongWatch.ElapsedMilliseconds;
                     if (_requests.TryDequeue(out var request))
@@ -532,6 +548,7 @@ namespace Selvovan.RpcSupport
         }
 
         public TcpClient TcpClient { get; private set; }
+        private IPEndPoint _remoteEndPoint;
 
         /// <summary>
         /// The packet is sized header.Length + body.Length. The body is copied at the offset
