@@ -1,7 +1,10 @@
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Selvovan.RpcSupport.Tests
@@ -112,6 +115,28 @@ namespace Selvovan.RpcSupport.Tests
             Assert.Equal(ConnectionState.Disconnected, client.ConnectionState);
             Assert.Contains("Could not resolve host no-such-host.invalid", log.Text);
             Assert.Empty(client.Events);
+        }
+
+        [Fact]
+        public void PingsAndCallsFromSeveralThreadsDoNotCorruptTheStream()
+        {
+            using var link = new Connected(new ClientService { ConnectionTimeout = 400 });
+            var calc = link.Client.Create<ICalc>();
+            var watch = Stopwatch.StartNew();
+
+            var callers = Enumerable.Range(0, 4).Select(n => Task.Run(() =>
+            {
+                int calls = 0;
+                for (; watch.ElapsedMilliseconds < 5000; calls++)
+                {
+                    Assert.Equal(n + calls, calc.Add(n, calls));
+                }
+
+                return calls;
+            })).ToArray();
+
+            Assert.All(callers, caller => Assert.True(caller.Result > 0));
+            Assert.Equal(ConnectionState.Connected, link.Client.ConnectionState);
         }
 
         [Theory]

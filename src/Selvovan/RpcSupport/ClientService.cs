@@ -19,6 +19,7 @@ namespace Selvovan.RpcSupport
     public class ClientService : IClientService
     {
         private readonly object _stateLock = new object();
+        private readonly object _sendLock = new object();
         private Thread _sendThread;
         private Thread _receiveThread;
         private Thread _monitoringThread;
@@ -524,13 +525,17 @@ namespace Selvovan.RpcSupport
                 byte[] packet = WrapHeader(body);
 
                 // Frame layout: a 4-byte length in platform byte order (little-endian on common
-                // hardware, so 300 is 2C 01 00 00), then header and body.
+                // hardware, so 300 is 2C 01 00 00), then header and body. The send thread and the
+                // monitoring thread's pings both write here, one frame at a time.
                 var intBytes = BitConverter.GetBytes(packet.Length);
-                TcpClient.GetStream()
-                    .WriteAsync(intBytes, 0, intBytes.Length).Wait();
+                lock (_sendLock)
+                {
+                    TcpClient.GetStream()
+                        .WriteAsync(intBytes, 0, intBytes.Length).Wait();
 
-                TcpClient.GetStream()
-                    .WriteAsync(packet, 0, packet.Length).Wait();
+                    TcpClient.GetStream()
+                        .WriteAsync(packet, 0, packet.Length).Wait();
+                }
             }
             catch (Exception e)
             {
@@ -543,7 +548,7 @@ namespace Selvovan.RpcSupport
         {
             _lastSentPingTime = _pingPongWatch.ElapsedMilliseconds;
             // Pings go out as ordinary requests with Id long.MaxValue and name "ping", bypassing
-            // the request queue.
+            // the request queue but never interleaving with a queued request's frame.
             SendRequest(new RpcRequest { Id = long.MaxValue, Name = "ping" });
         }
 
