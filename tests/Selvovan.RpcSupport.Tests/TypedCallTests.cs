@@ -94,6 +94,11 @@ namespace Selvovan.RpcSupport.Tests
             Assert.Equal("42", response.Value.Value[0].ToStringUtf8());
             Assert.Equal(0, link.Client.ResponseQueueCount);
 
+            link.Client.RequestTimeout = 300;
+            var unanswered = Task.Run(() => link.Client.SendRequest(new RpcRequest { Id = 79, Name = "Calc.Hang" }));
+            Assert.True(unanswered.Wait(5000));
+            Assert.Null(unanswered.Result);
+
             link.Client.Timeout = 0;
             Assert.Null(link.Client.SendRequest(new RpcRequest { Id = 78, Name = "Calc.Add" }));
             Assert.Contains("Rpc request timeout must be greater than zero", link.Log.Text);

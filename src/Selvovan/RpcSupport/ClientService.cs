@@ -710,9 +710,9 @@ namespace Selvovan.RpcSupport
         }
 
         /// <summary>
-        /// Blocks the caller until a response with the same Id arrives or ct is cancelled; this
-        /// loop has no overall deadline. Ids must be unique among requests in flight, or one caller
-        /// can take another's response.
+        /// Blocks the caller until a response with the same Id arrives, RequestTimeout passes or ct
+        /// is cancelled; null comes back in the last two cases. Ids must be unique among requests
+        /// in flight, or one caller can take another's response.
         /// </summary>
         public RpcResponse SendRequest(RpcRequest request, CancellationToken ct = default)
         {
@@ -728,6 +728,7 @@ namespace Selvovan.RpcSupport
                 }
 
                 _requests.Enqueue(request);
+                long deadlineMs = _pingPongWatch.ElapsedMilliseconds + _rpcRequestTimeoutMs;
 
                 while (true)
                 {
@@ -741,10 +742,16 @@ namespace Selvovan.RpcSupport
                         return response;
                     }
 
+                    long leftMs = deadlineMs - _pingPongWatch.ElapsedMilliseconds;
+                    if (leftMs <= 0)
+                    {
+                        return null;
+                    }
+
                     // If cancellation is seen during this wait, it throws out of .Result as an
-                    // AggregateException. Null comes back only when cancellation is seen at the
+                    // AggregateException; a cancellation gives null only when it is seen at the
                     // check above.
-                    Task.Delay(Timeout, ct).Wait(ct);
+                    Task.Delay((int)Math.Min(Timeout, leftMs), ct).Wait(ct);
                 }
             }, ct).Result;
         }

@@ -1,7 +1,5 @@
-using System;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Threading;
 using Selvovan.RpcSupport.Protobuf;
 
 namespace Selvovan.RpcSupport
@@ -42,18 +40,7 @@ namespace Selvovan.RpcSupport
                 request.Args.Add(parameters.Encryption ? _client.Encryption.Encrypt(value) : value);
             }
 
-            RpcResponse response = null;
-            using (var cts = new CancellationTokenSource(TimeSpan.FromMilliseconds(_client.RequestTimeout)))
-            {
-                try
-                {
-                    response = _client.SendRequest(request, cts.Token);
-                }
-                catch (AggregateException) when (cts.IsCancellationRequested)
-                {
-                }
-            }
-
+            var response = _client.SendRequest(request);
             if (response == null)
             {
                 throw new RpcTimeoutException($"Request {request.Name} timeout {_client.RequestTimeout}ms");
