@@ -50,6 +50,12 @@ namespace Selvovan.RpcSupport.Tests
 
             Assert.True(Wait.Until(() => listener.Seen.Length == 2));
             Assert.Equal(new[] { "message hello 7", "days Monday,Friday" }, listener.Seen);
+
+            // A listener stays through a reconnect.
+            link.Client.Disconnect();
+            link.Client.Connect("127.0.0.1", link.Server.Port);
+            events.Push("chat", "message", "again", 8);
+            Assert.True(Wait.Until(() => listener.Seen.Length == 3));
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace Selvovan.RpcSupport
         private Thread _eventNotifyThread;
         private ConcurrentQueue<RpcRequest> _requests;
         private RpcResponses _responses;
-        private RpcEvents _events;
+        private RpcEvents _events = new RpcEvents();
         private Action _disconnected = default;
 
         public event Action Disconnected
@@ -153,7 +153,7 @@ namespace Selvovan.RpcSupport
                 }
 
                 // Fresh queues on every connect drop requests, responses and events left over from
-                // an earlier connection.
+                // an earlier connection; event listeners stay.
                 InitQueue();
                 TcpClient = new TcpClient();
                 var connectResult = TcpClient.BeginConnect(ipAddress, port, null, null);
@@ -232,7 +232,7 @@ namespace Selvovan.RpcSupport
         {
             _requests = new ConcurrentQueue<RpcRequest>();
             _responses = new RpcResponses();
-            _events = new RpcEvents();
+            _events.Clear();
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]

@@ -19,6 +19,14 @@ namespace Selvovan.RpcSupport
             _events.Enqueue(eventResponse);
         }
 
+        /// <summary>
+        /// Drops the queued events; the listeners stay.
+        /// </summary>
+        public void Clear()
+        {
+            _events.Clear();
+        }
+
         public void AddListener(object eventListener)
         {
             _listeners.TryAdd(eventListener, new EventListenerWrapper(eventListener));
