@@ -60,6 +60,7 @@ namespace Selvovan.RpcSupport
         private bool _pongSignal = false;
         private readonly Stopwatch _pingPongWatch;
         private long _lastRequestId;
+        private int _connectionFailing;
 
         public ClientService()
         {
@@ -185,6 +186,7 @@ namespace Selvovan.RpcSupport
                 // Ping times start afresh, or a connect made long after the last one would fail at
                 // once.
                 _lastReceivedPingTime = _lastSentPingTime = _pingPongWatch.ElapsedMilliseconds;
+                _connectionFailing = 0;
                 _remoteEndPoint = new IPEndPoint(ipAddress, port);
 
                 // The workers start before the state becomes Connected. Until then, a failure they
@@ -474,12 +476,13 @@ namespace Selvovan.RpcSupport
         }
 
         /// <summary>
-        /// Acts only while Connected, so failures reported during connect or teardown are ignored.
+        /// Acts only while Connected, so failures reported during connect or teardown are ignored,
+        /// and only once a link, so two workers failing together raise ConnectionFailed once.
         /// Disconnect then runs on the calling thread.
         /// </summary>
         private void ConnectionFail(DisconnectCause cause)
         {
-            if (ConnectionState != ConnectionState.Connected)
+            if (ConnectionState != ConnectionState.Connected || Interlocked.Exchange(ref _connectionFailing, 1) != 0)
             {
                 return;
             }
