@@ -42,12 +42,18 @@ namespace Selvovan.RpcSupport
         /// </summary>
         public byte[] Encrypt(byte[] data)
         {
-            return _aesManaged.CreateEncryptor().TransformFinalBlock(data, 0, data.Length);
+            using (var transform = _aesManaged.CreateEncryptor())
+            {
+                return transform.TransformFinalBlock(data, 0, data.Length);
+            }
         }
 
         public byte[] Decrypt(byte[] data)
         {
-            return _aesManaged.CreateDecryptor().TransformFinalBlock(data, 0, data.Length);
+            using (var transform = _aesManaged.CreateDecryptor())
+            {
+                return transform.TransformFinalBlock(data, 0, data.Length);
+            }
         }
 
         public BinaryValue Encrypt(BinaryValue value)
