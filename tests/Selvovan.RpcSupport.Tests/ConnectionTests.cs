@@ -114,6 +114,19 @@ namespace Selvovan.RpcSupport.Tests
             client.Connect("no-such-host.invalid", closedPort);
             Assert.Equal(ConnectionState.Disconnected, client.ConnectionState);
             Assert.Contains("Could not resolve host no-such-host.invalid", log.Text);
+
+            // Nothing accepts, so once the backlog is full a connect is never answered.
+            var full = new TcpListener(IPAddress.Loopback, 0);
+            full.Start(0);
+            int fullPort = ((IPEndPoint)full.LocalEndpoint).Port;
+            var waiting = Enumerable.Range(0, 3).Select(_ => new TcpClient()).ToList();
+            waiting.ForEach(waiter => waiter.ConnectAsync(IPAddress.Loopback, fullPort));
+            Thread.Sleep(200);
+            client.Connect("127.0.0.1", fullPort);
+            Assert.Equal(ConnectionState.Disconnected, client.ConnectionState);
+            Assert.Contains("Connection timeout 500ms", log.Text);
+            full.Stop();
+            waiting.ForEach(waiter => waiter.Dispose());
             Assert.Empty(client.Events);
         }
 
