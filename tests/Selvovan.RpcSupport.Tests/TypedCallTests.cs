@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
@@ -81,7 +82,7 @@ namespace Selvovan.RpcSupport.Tests
         }
 
         [Fact]
-        public void SendRequestReturnsTheResponseWithItsId()
+        public async Task SendRequestReturnsTheResponseWithItsId()
         {
             using var link = new Connected();
             var request = new RpcRequest { Id = 77, Name = "Calc.Add" };
@@ -96,8 +97,7 @@ namespace Selvovan.RpcSupport.Tests
 
             link.Client.RequestTimeout = 300;
             var unanswered = Task.Run(() => link.Client.SendRequest(new RpcRequest { Id = 79, Name = "Calc.Hang" }));
-            Assert.True(unanswered.Wait(5000));
-            Assert.Null(unanswered.Result);
+            Assert.Null(await unanswered.WaitAsync(TimeSpan.FromSeconds(5)));
 
             link.Client.Timeout = 0;
             Assert.Null(link.Client.SendRequest(new RpcRequest { Id = 78, Name = "Calc.Add" }));
