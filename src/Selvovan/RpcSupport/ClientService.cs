@@ -26,7 +26,7 @@ namespace Selvovan.RpcSupport
         private Thread _eventNotifyThread;
         private ConcurrentQueue<RpcRequest> _requests;
         private RpcResponses _responses;
-        private RpcEvents _events = new RpcEvents();
+        private readonly RpcEvents _events = new RpcEvents();
         private Action _disconnected = default;
 
         public event Action Disconnected
