@@ -18,7 +18,6 @@ namespace Selvovan.RpcSupport
     /// </summary>
     public class ClientService : IClientService
     {
-        private readonly object _stateLock = new object();
         private readonly object _sendLock = new object();
         private Thread _sendThread;
         private Thread _receiveThread;
@@ -27,7 +26,7 @@ namespace Selvovan.RpcSupport
         private ConcurrentQueue<RpcRequest> _requests;
         private RpcResponses _responses;
         private readonly RpcEvents _events = new RpcEvents();
-        private Action _disconnected = default;
+        private Action _disconnected;
 
         public event Action Disconnected
         {
@@ -42,7 +41,7 @@ namespace Selvovan.RpcSupport
             }
         }
 
-        private Action<DisconnectCause> _connectionFailed = default;
+        private Action<DisconnectCause> _connectionFailed;
 
         public event Action<DisconnectCause> ConnectionFailed
         {
@@ -57,7 +56,6 @@ namespace Selvovan.RpcSupport
             }
         }
 
-        private bool _pongSignal = false;
         private readonly Stopwatch _pingPongWatch;
         private long _lastRequestId;
         private int _connectionFailing;
@@ -80,11 +78,11 @@ namespace Selvovan.RpcSupport
         /// <summary>
         /// Only the first call takes effect; later keys are ignored for the life of this instance.
         /// </summary>
-        public void SetKeys(string k, string i)
+        public void SetKeys(string key, string iv)
         {
             if (_encryption == null)
             {
-                _encryption = new Encryption(k, i);
+                _encryption = new Encryption(key, iv);
             }
         }
 
@@ -430,7 +428,7 @@ namespace Selvovan.RpcSupport
 
                     // Sleeps for the rest of the 100 ms tick: if the update took 30 ms, it sleeps
                     // 70. An overrun skips the sleep.
-                    long sleepMs = 1000 / _tickRate - _pingPongWatch.ElapsedMilliseconds + startMs;
+                    long sleepMs = TickRateInterval - _pingPongWatch.ElapsedMilliseconds + startMs;
                     if (sleepMs > 0)
                     {
                         Thread.Sleep((int)sleepMs);
@@ -457,10 +455,8 @@ namespace Selvovan.RpcSupport
         {
             long ms = _pingPongWatch.ElapsedMilliseconds;
 
-            const int gettingTime = 1;
-            // With gettingTime 1, no pong for the whole connection timeout (10000 ms by default)
-            // fails the link.
-            if (ms - _lastReceivedPingTime > _connectionTimeoutMs * gettingTime)
+            // No pong for the whole connection timeout (10000 ms by default) fails the link.
+            if (ms - _lastReceivedPingTime > _connectionTimeoutMs)
             {
                 return false;
             }

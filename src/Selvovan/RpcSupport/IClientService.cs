@@ -1,5 +1,6 @@
 using System;
 using System.Net.Sockets;
+using System.Threading;
 using Selvovan.RpcSupport.Protobuf;
 
 namespace Selvovan.RpcSupport
@@ -25,7 +26,7 @@ namespace Selvovan.RpcSupport
         /// <summary>
         /// Keys passed here configure the payload encryption exposed through Encryption.
         /// </summary>
-        void SetKeys(string k, string i);
+        void SetKeys(string key, string iv);
         void Connect(string host, int port);
         void Disconnect();
         T Create<T>();
@@ -35,8 +36,7 @@ namespace Selvovan.RpcSupport
         /// <summary>
         /// Blocking call returning the response; ct lets the caller cancel waiting for it.
         /// </summary>
-        RpcResponse SendRequest(RpcRequest request,
-            System.Threading.CancellationToken ct = default(System.Threading.CancellationToken));
+        RpcResponse SendRequest(RpcRequest request, CancellationToken ct = default);
 
         /// <summary>
         /// Raised when the connection closes.
