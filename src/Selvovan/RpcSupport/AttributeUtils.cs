@@ -20,7 +20,7 @@ namespace Selvovan.RpcSupport
             var attr = methodInfo.GetCustomAttributes(typeof(T), true).FirstOrDefault() as T;
 
             return attr ?? methodInfo.GetParameters().Select(param => param.GetCustomAttributes(typeof(T), true).FirstOrDefault() as T)
-                .FirstOrDefault(tmp => tmp != null);
+                .FirstOrDefault(attribute => attribute != null);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using Google.Protobuf;
 using Selvovan.RpcSupport.Protobuf;
 
 namespace Selvovan.RpcSupport
@@ -58,14 +59,12 @@ namespace Selvovan.RpcSupport
 
         public BinaryValue Encrypt(BinaryValue value)
         {
-            var tmp = value.Value.Select(bytes => Google.Protobuf.ByteString.CopyFrom(Encrypt(bytes.ToByteArray())));
-            return new BinaryValue { Value = { tmp } };
+            return new BinaryValue { Value = { value.Value.Select(bytes => ByteString.CopyFrom(Encrypt(bytes.ToByteArray()))) } };
         }
 
         public BinaryValue Decrypt(BinaryValue value)
         {
-            var tmp = value.Value.Select(bytes => Google.Protobuf.ByteString.CopyFrom(Decrypt(bytes.ToByteArray())));
-            return new BinaryValue { Value = { tmp } };
+            return new BinaryValue { Value = { value.Value.Select(bytes => ByteString.CopyFrom(Decrypt(bytes.ToByteArray()))) } };
         }
     }
 }

@@ -17,23 +17,23 @@ namespace Selvovan.RpcSupport
 
         protected override object FromBytesArray(Type type, BinaryValue binaryValue)
         {
-            var arrayParam = type.GetElementTypeOfArrayOrThrow();
-            var objects = new List<int>();
+            var elementType = type.GetElementTypeOfArrayOrThrow();
+            var values = new List<int>();
             foreach (var bytes in binaryValue.Value)
             {
                 // The result is an int[], not an array of the enum type.
-                objects.Add(FromBytesOne(bytes, arrayParam) as int? ?? 0);
+                values.Add(FromBytesOne(bytes, elementType) as int? ?? 0);
             }
 
-            return objects.ToArray();
+            return values.ToArray();
         }
 
         protected override object FromBytesOne(ByteString bytes, Type elementType)
         {
             // The value arrives as the decimal text of the underlying int. Enum.Parse accepts a
             // number even if no member has it, and non-numeric text throws.
-            int tmp = int.Parse(bytes.ToStringUtf8());
-            return (int)System.Enum.Parse(_enumType, tmp.ToString());
+            int number = int.Parse(bytes.ToStringUtf8());
+            return (int)System.Enum.Parse(_enumType, number.ToString());
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Selvovan.RpcSupport
         {
             // Writes the underlying value as UTF-8 decimal text, so 3 becomes "3"; the cast
             // requires an int-backed enum.
-            return ByteString.CopyFrom(((int)arg + "").ToBytesUtf8());
+            return ByteString.CopyFrom(((int)arg).ToString().ToBytesUtf8());
         }
     }
 }
