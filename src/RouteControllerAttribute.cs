@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 /// <summary>
 /// Only classes can carry this attribute, and subclasses inherit it.
 /// </summary>
-[global::System.AttributeUsage(global::System.AttributeTargets.Class, Inherited = true)]
+[AttributeUsage(AttributeTargets.Class, Inherited = true)]
 public class RouteControllerAttribute : Attribute
 {
   /// <summary>
