@@ -37,7 +37,7 @@ namespace RpcSupport {
         public const int MinClientVersionFieldNumber = 1;
         private global::RpcSupport.EHAGGFEFEGCEFCG min_client_version_;
         [global::System.Diagnostics.DebuggerNonUserCode]
-        public global::RpcSupport.EHAGGFEFEGCEFCG AGEBEAGEGAECHFC {
+        public global::RpcSupport.EHAGGFEFEGCEFCG MinClientVersion {
             get { return min_client_version_; }
             // Null is accepted and means the field is absent. WriteTo, CalculateSize and
             // GetHashCode then skip it.
@@ -49,7 +49,7 @@ namespace RpcSupport {
         public const int MaxClientVersionFieldNumber = 2;
         private global::RpcSupport.CACGAFGCBAAFDCF max_client_version_;
         [global::System.Diagnostics.DebuggerNonUserCode]
-        public global::RpcSupport.CACGAFGCBAAFDCF EHHDBBBHCFEEGDG {
+        public global::RpcSupport.CACGAFGCBAAFDCF MaxClientVersion {
             get { return max_client_version_; }
             set {
                 max_client_version_ = value;
@@ -69,8 +69,8 @@ namespace RpcSupport {
                 return true;
             }
             // object.Equals treats two nulls as equal and a null against a non-null as different.
-            if (!object.Equals(AGEBEAGEGAECHFC, other.AGEBEAGEGAECHFC)) return false;
-            if (!object.Equals(EHHDBBBHCFEEGDG, other.EHHDBBBHCFEEGDG)) return false;
+            if (!object.Equals(MinClientVersion, other.MinClientVersion)) return false;
+            if (!object.Equals(MaxClientVersion, other.MaxClientVersion)) return false;
             return true;
         }
         [global::System.Diagnostics.DebuggerNonUserCode]
@@ -78,8 +78,8 @@ namespace RpcSupport {
             // The hash starts at 1 and combines fields by XOR. A null field adds nothing, so equal
             // messages get equal hashes.
             int hash = 1;
-            if (AGEBEAGEGAECHFC != null) hash ^= AGEBEAGEGAECHFC.GetHashCode();
-            if (EHHDBBBHCFEEGDG != null) hash ^= EHHDBBBHCFEEGDG.GetHashCode();
+            if (MinClientVersion != null) hash ^= MinClientVersion.GetHashCode();
+            if (MaxClientVersion != null) hash ^= MaxClientVersion.GetHashCode();
             return hash;
         }
         [global::System.Diagnostics.DebuggerNonUserCode]
@@ -89,29 +89,29 @@ namespace RpcSupport {
 
         [global::System.Diagnostics.DebuggerNonUserCode]
         public void WriteTo(pb::CodedOutputStream output) {
-            if (AGEBEAGEGAECHFC != null) {
+            if (MinClientVersion != null) {
                 // Fields are written in field-number order. A null field writes nothing at all,
                 // not even its tag.
                 output.WriteRawTag(10);
-                output.WriteMessage(AGEBEAGEGAECHFC);
+                output.WriteMessage(MinClientVersion);
             }
-            if (EHHDBBBHCFEEGDG != null) {
+            if (MaxClientVersion != null) {
                 output.WriteRawTag(18);
-                output.WriteMessage(EHHDBBBHCFEEGDG);
+                output.WriteMessage(MaxClientVersion);
             }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode]
         public int CalculateSize() {
             int size = 0;
-            if (AGEBEAGEGAECHFC != null) {
+            if (MinClientVersion != null) {
                 // The leading 1 is the one-byte tag, which is valid because field numbers up to 15
                 // encode in a single byte. This must agree with WriteTo, because an enclosing
                 // message uses the result as the length prefix.
-                size += 1 + pb::CodedOutputStream.ComputeMessageSize(AGEBEAGEGAECHFC);
+                size += 1 + pb::CodedOutputStream.ComputeMessageSize(MinClientVersion);
             }
-            if (EHHDBBBHCFEEGDG != null) {
-                size += 1 + pb::CodedOutputStream.ComputeMessageSize(EHHDBBBHCFEEGDG);
+            if (MaxClientVersion != null) {
+                size += 1 + pb::CodedOutputStream.ComputeMessageSize(MaxClientVersion);
             }
             return size;
         }
@@ -127,13 +127,13 @@ namespace RpcSupport {
                 if (min_client_version_ == null) {
                     min_client_version_ = new global::RpcSupport.EHAGGFEFEGCEFCG();
                 }
-                AGEBEAGEGAECHFC.MergeFrom(other.AGEBEAGEGAECHFC);
+                MinClientVersion.MergeFrom(other.MinClientVersion);
             }
             if (other.max_client_version_ != null) {
                 if (max_client_version_ == null) {
                     max_client_version_ = new global::RpcSupport.CACGAFGCBAAFDCF();
                 }
-                EHHDBBBHCFEEGDG.MergeFrom(other.EHHDBBBHCFEEGDG);
+                MaxClientVersion.MergeFrom(other.MaxClientVersion);
             }
         }
 

@@ -33,7 +33,7 @@ namespace RpcSupport {
         public const int SessionFieldNumber = 1;
         private global::RpcSupport.DFFCEBDHGEHHHFH session_;
         [global::System.Diagnostics.DebuggerNonUserCode]
-        public global::RpcSupport.DFFCEBDHGEHHHFH CBFCGHGACBGDHGA {
+        public global::RpcSupport.DFFCEBDHGEHHHFH Session {
             get { return session_; }
             set {
                 session_ = value;
@@ -43,7 +43,7 @@ namespace RpcSupport {
         public const int OpenIdFieldNumber = 2;
         private string open_id_ = "";
         [global::System.Diagnostics.DebuggerNonUserCode]
-        public string CABACEAFAAFACAA {
+        public string OpenId {
             get { return open_id_; }
             set {
                 // A null value throws ArgumentNullException, so the string fields are never null.
@@ -60,7 +60,7 @@ namespace RpcSupport {
         public const int LastTokenBindDayFieldNumber = 3;
         private long last_token_bind_day_;
         [global::System.Diagnostics.DebuggerNonUserCode]
-        public long CEEFCHBGCEECCBG {
+        public long LastTokenBindDay {
             get { return last_token_bind_day_; }
             set {
                 last_token_bind_day_ = value;
@@ -80,14 +80,14 @@ namespace RpcSupport {
         /// </summary>
         private readonly pbc::RepeatedField<string> bind_phone_ = new pbc::RepeatedField<string>();
         [global::System.Diagnostics.DebuggerNonUserCode]
-        public pbc::RepeatedField<string> EBHEECFHAFBHGAD {
+        public pbc::RepeatedField<string> BindPhone {
             get { return bind_phone_; }
         }
 
         public const int AccountBanTagFieldNumber = 5;
         private string account_ban_tag_ = "";
         [global::System.Diagnostics.DebuggerNonUserCode]
-        public string FGGGECBFBAHCGHE {
+        public string AccountBanTag {
             get { return account_ban_tag_; }
             set {
                 account_ban_tag_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
@@ -101,7 +101,7 @@ namespace RpcSupport {
         public const int PcdfAllocatorStageFieldNumber = 6;
         private bool pcdf_allocator_stage_;
         [global::System.Diagnostics.DebuggerNonUserCode]
-        public bool FBCFBDAHCBGAHGG {
+        public bool PcdfAllocatorStage {
             get { return pcdf_allocator_stage_; }
             set {
                 pcdf_allocator_stage_ = value;
@@ -111,7 +111,7 @@ namespace RpcSupport {
         public const int TipsFieldNumber = 7;
         private string tips_ = "";
         [global::System.Diagnostics.DebuggerNonUserCode]
-        public string DHDGDHCEGDFADEA {
+        public string Tips {
             get { return tips_; }
             set {
                 tips_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
@@ -130,28 +130,28 @@ namespace RpcSupport {
             if (ReferenceEquals(other, this)) {
                 return true;
             }
-            if (!object.Equals(CBFCGHGACBGDHGA, other.CBFCGHGACBGDHGA)) return false;
-            if (CABACEAFAAFACAA != other.CABACEAFAAFACAA) return false;
-            if (CEEFCHBGCEECCBG != other.CEEFCHBGCEECCBG) return false;
+            if (!object.Equals(Session, other.Session)) return false;
+            if (OpenId != other.OpenId) return false;
+            if (LastTokenBindDay != other.LastTokenBindDay) return false;
             // Entries are compared in order, so the same phones in another order are unequal.
             if(!bind_phone_.Equals(other.bind_phone_)) return false;
-            if (FGGGECBFBAHCGHE != other.FGGGECBFBAHCGHE) return false;
-            if (FBCFBDAHCBGAHGG != other.FBCFBDAHCBGAHGG) return false;
-            if (DHDGDHCEGDFADEA != other.DHDGDHCEGDFADEA) return false;
+            if (AccountBanTag != other.AccountBanTag) return false;
+            if (PcdfAllocatorStage != other.PcdfAllocatorStage) return false;
+            if (Tips != other.Tips) return false;
             return true;
         }
         [global::System.Diagnostics.DebuggerNonUserCode]
         public override int GetHashCode() {
             int hash = 1;
-            if (CBFCGHGACBGDHGA != null) hash ^= CBFCGHGACBGDHGA.GetHashCode();
+            if (Session != null) hash ^= Session.GetHashCode();
             // Default values (empty, 0, false) are skipped here just as in WriteTo. A message and
             // its parsed copy therefore hash the same.
-            if (CABACEAFAAFACAA.Length != 0) hash ^= CABACEAFAAFACAA.GetHashCode();
-            if (CEEFCHBGCEECCBG != 0L) hash ^= CEEFCHBGCEECCBG.GetHashCode();
+            if (OpenId.Length != 0) hash ^= OpenId.GetHashCode();
+            if (LastTokenBindDay != 0L) hash ^= LastTokenBindDay.GetHashCode();
             hash ^= bind_phone_.GetHashCode();
-            if (FGGGECBFBAHCGHE.Length != 0) hash ^= FGGGECBFBAHCGHE.GetHashCode();
-            if (FBCFBDAHCBGAHGG != false) hash ^= FBCFBDAHCBGAHGG.GetHashCode();
-            if (DHDGDHCEGDFADEA.Length != 0) hash ^= DHDGDHCEGDFADEA.GetHashCode();
+            if (AccountBanTag.Length != 0) hash ^= AccountBanTag.GetHashCode();
+            if (PcdfAllocatorStage != false) hash ^= PcdfAllocatorStage.GetHashCode();
+            if (Tips.Length != 0) hash ^= Tips.GetHashCode();
             return hash;
         }
         [global::System.Diagnostics.DebuggerNonUserCode]
@@ -161,61 +161,61 @@ namespace RpcSupport {
 
         [global::System.Diagnostics.DebuggerNonUserCode]
         public void WriteTo(pb::CodedOutputStream output) {
-            if (CBFCGHGACBGDHGA != null) {
+            if (Session != null) {
                 output.WriteRawTag(10);
-                output.WriteMessage(CBFCGHGACBGDHGA);
+                output.WriteMessage(Session);
             }
-            if (CABACEAFAAFACAA.Length != 0) {
+            if (OpenId.Length != 0) {
                 output.WriteRawTag(18);
-                output.WriteString(CABACEAFAAFACAA);
+                output.WriteString(OpenId);
             }
             // Negative values are still written. As int64 varints they take 10 bytes each.
-            if (CEEFCHBGCEECCBG != 0L) {
+            if (LastTokenBindDay != 0L) {
                 output.WriteRawTag(24);
-                output.WriteInt64(CEEFCHBGCEECCBG);
+                output.WriteInt64(LastTokenBindDay);
             }
             // Writes tag 34 plus the string for each entry. An empty list writes nothing.
             bind_phone_.WriteTo(output, _repeated_bind_phone_codec);
-            if (FGGGECBFBAHCGHE.Length != 0) {
+            if (AccountBanTag.Length != 0) {
                 output.WriteRawTag(42);
-                output.WriteString(FGGGECBFBAHCGHE);
+                output.WriteString(AccountBanTag);
             }
-            if (FBCFBDAHCBGAHGG != false) {
+            if (PcdfAllocatorStage != false) {
                 output.WriteRawTag(48);
-                output.WriteBool(FBCFBDAHCBGAHGG);
+                output.WriteBool(PcdfAllocatorStage);
             }
-            if (DHDGDHCEGDFADEA.Length != 0) {
+            if (Tips.Length != 0) {
                 output.WriteRawTag(58);
-                output.WriteString(DHDGDHCEGDFADEA);
+                output.WriteString(Tips);
             }
         }
 
         [global::System.Diagnostics.DebuggerNonUserCode]
         public int CalculateSize() {
             int size = 0;
-            if (CBFCGHGACBGDHGA != null) {
-                size += 1 + pb::CodedOutputStream.ComputeMessageSize(CBFCGHGACBGDHGA);
+            if (Session != null) {
+                size += 1 + pb::CodedOutputStream.ComputeMessageSize(Session);
             }
-            if (CABACEAFAAFACAA.Length != 0) {
+            if (OpenId.Length != 0) {
                 // The size is the tag byte plus the length prefix plus the UTF-8 bytes. For
                 // example, "abc" gives 1 + 1 + 3 = 5.
-                size += 1 + pb::CodedOutputStream.ComputeStringSize(CABACEAFAAFACAA);
+                size += 1 + pb::CodedOutputStream.ComputeStringSize(OpenId);
             }
-            if (CEEFCHBGCEECCBG != 0L) {
+            if (LastTokenBindDay != 0L) {
                 // The varint length depends on the value: 1 takes 1 byte, 300 takes 2, and any
                 // negative value takes 10.
-                size += 1 + pb::CodedOutputStream.ComputeInt64Size(CEEFCHBGCEECCBG);
+                size += 1 + pb::CodedOutputStream.ComputeInt64Size(LastTokenBindDay);
             }
             size += bind_phone_.CalculateSize(_repeated_bind_phone_codec);
-            if (FGGGECBFBAHCGHE.Length != 0) {
-                size += 1 + pb::CodedOutputStream.ComputeStringSize(FGGGECBFBAHCGHE);
+            if (AccountBanTag.Length != 0) {
+                size += 1 + pb::CodedOutputStream.ComputeStringSize(AccountBanTag);
             }
-            if (FBCFBDAHCBGAHGG != false) {
+            if (PcdfAllocatorStage != false) {
                 // One tag byte plus one byte for the bool value.
                 size += 1 + 1;
             }
-            if (DHDGDHCEGDFADEA.Length != 0) {
-                size += 1 + pb::CodedOutputStream.ComputeStringSize(DHDGDHCEGDFADEA);
+            if (Tips.Length != 0) {
+                size += 1 + pb::CodedOutputStream.ComputeStringSize(Tips);
             }
             return size;
         }
@@ -229,27 +229,27 @@ namespace RpcSupport {
                 if (session_ == null) {
                     session_ = new global::RpcSupport.DFFCEBDHGEHHHFH();
                 }
-                CBFCGHGACBGDHGA.MergeFrom(other.CBFCGHGACBGDHGA);
+                Session.MergeFrom(other.Session);
             }
             // Scalars are copied only when the other side holds a non-default value. Merging can
             // therefore never reset a field to empty, 0 or false.
-            if (other.CABACEAFAAFACAA.Length != 0) {
-                CABACEAFAAFACAA = other.CABACEAFAAFACAA;
+            if (other.OpenId.Length != 0) {
+                OpenId = other.OpenId;
             }
-            if (other.CEEFCHBGCEECCBG != 0L) {
-                CEEFCHBGCEECCBG = other.CEEFCHBGCEECCBG;
+            if (other.LastTokenBindDay != 0L) {
+                LastTokenBindDay = other.LastTokenBindDay;
             }
             // Entries are appended, not replaced. Merging the same message twice duplicates every
             // phone entry.
             bind_phone_.Add(other.bind_phone_);
-            if (other.FGGGECBFBAHCGHE.Length != 0) {
-                FGGGECBFBAHCGHE = other.FGGGECBFBAHCGHE;
+            if (other.AccountBanTag.Length != 0) {
+                AccountBanTag = other.AccountBanTag;
             }
-            if (other.FBCFBDAHCBGAHGG != false) {
-                FBCFBDAHCBGAHGG = other.FBCFBDAHCBGAHGG;
+            if (other.PcdfAllocatorStage != false) {
+                PcdfAllocatorStage = other.PcdfAllocatorStage;
             }
-            if (other.DHDGDHCEGDFADEA.Length != 0) {
-                DHDGDHCEGDFADEA = other.DHDGDHCEGDFADEA;
+            if (other.Tips.Length != 0) {
+                Tips = other.Tips;
             }
         }
 
@@ -272,11 +272,11 @@ namespace RpcSupport {
                         break;
                     }
                     case 18: {
-                        CABACEAFAAFACAA = input.ReadString();
+                        OpenId = input.ReadString();
                         break;
                     }
                     case 24: {
-                        CEEFCHBGCEECCBG = input.ReadInt64();
+                        LastTokenBindDay = input.ReadInt64();
                         break;
                     }
                     case 34: {
@@ -286,15 +286,15 @@ namespace RpcSupport {
                         break;
                     }
                     case 42: {
-                        FGGGECBFBAHCGHE = input.ReadString();
+                        AccountBanTag = input.ReadString();
                         break;
                     }
                     case 48: {
-                        FBCFBDAHCBGAHGG = input.ReadBool();
+                        PcdfAllocatorStage = input.ReadBool();
                         break;
                     }
                     case 58: {
-                        DHDGDHCEGDFADEA = input.ReadString();
+                        Tips = input.ReadString();
                         break;
                     }
                 }
