@@ -12,7 +12,7 @@ public sealed class AGDDEACDFEGEEHH : IMessage<AGDDEACDFEGEEHH> {
 
   private static readonly MessageParser<AGDDEACDFEGEEHH> _parser = new MessageParser<AGDDEACDFEGEEHH>(() => new AGDDEACDFEGEEHH());
 
-  public const int CDAEEFBFFFHEGCD = 1;
+  public const int ValuesFieldNumber = 1;
 
   /// <summary>
   /// Tag 10 makes the field packed. Three floats take 1 tag byte + 1 length byte + 12 = 14 bytes,
@@ -22,16 +22,16 @@ public sealed class AGDDEACDFEGEEHH : IMessage<AGDDEACDFEGEEHH> {
   private readonly RepeatedField<float> values_ = new RepeatedField<float>();
 
   [DebuggerNonUserCode]
-  public static MessageParser<AGDDEACDFEGEEHH> BGGBECBBHDFBHGG => _parser;
+  public static MessageParser<AGDDEACDFEGEEHH> Parser => _parser;
 
   /// <summary>
   /// The index selects this type's entry among the file's message descriptors.
   /// </summary>
   [DebuggerNonUserCode]
-  public static MessageDescriptor ABHDHEEAAHBBFCH => TestReflection.LHIBGLGGFKMReflection.GDIALHKDABB[2];
+  public static MessageDescriptor Descriptor => TestReflection.LHIBGLGGFKMReflection.GDIALHKDABB[2];
 
   [DebuggerNonUserCode]
-  MessageDescriptor IMessage.Descriptor => ABHDHEEAAHBBFCH;
+  MessageDescriptor IMessage.Descriptor => Descriptor;
 
   [DebuggerNonUserCode]
   public AGDDEACDFEGEEHH Clone() {
@@ -42,7 +42,7 @@ public sealed class AGDDEACDFEGEEHH : IMessage<AGDDEACDFEGEEHH> {
   }
 
   [DebuggerNonUserCode]
-  public RepeatedField<float> DHCDBGFFBHHCEEB => values_;
+  public RepeatedField<float> Values => values_;
 
   [DebuggerNonUserCode]
   public override bool Equals(object other) {

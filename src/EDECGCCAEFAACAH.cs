@@ -12,7 +12,7 @@ public sealed class EDECGCCAEFAACAH : IMessage<EDECGCCAEFAACAH> {
 
   private static readonly MessageParser<EDECGCCAEFAACAH> _parser = new MessageParser<EDECGCCAEFAACAH>(() => new EDECGCCAEFAACAH());
 
-  public const int CDAEEFBFFFHEGCD = 1;
+  public const int ValuesFieldNumber = 1;
 
   /// <summary>
   /// Tag 10 is field 1 with the length-delimited wire type, so values are written packed. Three
@@ -22,13 +22,13 @@ public sealed class EDECGCCAEFAACAH : IMessage<EDECGCCAEFAACAH> {
   private readonly RepeatedField<double> values_ = new RepeatedField<double>();
 
   [DebuggerNonUserCode]
-  public static MessageParser<EDECGCCAEFAACAH> BGGBECBBHDFBHGG => _parser;
+  public static MessageParser<EDECGCCAEFAACAH> Parser => _parser;
 
   [DebuggerNonUserCode]
-  public static MessageDescriptor ABHDHEEAAHBBFCH => TestReflection.LHIBGLGGFKMReflection.GDIALHKDABB[1];
+  public static MessageDescriptor Descriptor => TestReflection.LHIBGLGGFKMReflection.GDIALHKDABB[1];
 
   [DebuggerNonUserCode]
-  MessageDescriptor IMessage.Descriptor => ABHDHEEAAHBBFCH;
+  MessageDescriptor IMessage.Descriptor => Descriptor;
 
   [DebuggerNonUserCode]
   public EDECGCCAEFAACAH Clone() {
@@ -38,7 +38,7 @@ public sealed class EDECGCCAEFAACAH : IMessage<EDECGCCAEFAACAH> {
   }
 
   [DebuggerNonUserCode]
-  public RepeatedField<double> DHCDBGFFBHHCEEB => values_;
+  public RepeatedField<double> Values => values_;
 
   [DebuggerNonUserCode]
   public override bool Equals(object other) {

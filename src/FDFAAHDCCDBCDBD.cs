@@ -12,28 +12,28 @@ public sealed class FDFAAHDCCDBCDBD : IMessage<FDFAAHDCCDBCDBD> {
 
   private static readonly MessageParser<FDFAAHDCCDBCDBD> _parser = new MessageParser<FDFAAHDCCDBCDBD>(() => new FDFAAHDCCDBCDBD());
 
-  public const int CDAEEFBFFFHEGCD = 1;
+  public const int ValueFieldNumber = 1;
 
   private float value_;
 
   [DebuggerNonUserCode]
-  public static MessageParser<FDFAAHDCCDBCDBD> BGGBECBBHDFBHGG => _parser;
+  public static MessageParser<FDFAAHDCCDBCDBD> Parser => _parser;
 
   [DebuggerNonUserCode]
-  public static MessageDescriptor ABHDHEEAAHBBFCH => TestReflection.LHIBGLGGFKMReflection.GDIALHKDABB[3];
+  public static MessageDescriptor Descriptor => TestReflection.LHIBGLGGFKMReflection.GDIALHKDABB[3];
 
   [DebuggerNonUserCode]
-  MessageDescriptor IMessage.Descriptor => ABHDHEEAAHBBFCH;
+  MessageDescriptor IMessage.Descriptor => Descriptor;
 
   [DebuggerNonUserCode]
   public FDFAAHDCCDBCDBD Clone() {
     FDFAAHDCCDBCDBD clone = new FDFAAHDCCDBCDBD();
-    clone.DHCDBGFFBHHCEEB = DHCDBGFFBHHCEEB;
+    clone.Value = Value;
     return clone;
   }
 
   [DebuggerNonUserCode]
-  public float DHCDBGFFBHHCEEB {
+  public float Value {
     get {
       return value_;
     }
@@ -52,7 +52,7 @@ public sealed class FDFAAHDCCDBCDBD : IMessage<FDFAAHDCCDBCDBD> {
     if (other == null) return false;
     if (ReferenceEquals(other, this)) return true;
     // float.Equals treats NaN as equal to NaN, which keeps this consistent with GetHashCode.
-    if (!DHCDBGFFBHHCEEB.Equals(other.DHCDBGFFBHHCEEB)) return false;
+    if (!Value.Equals(other.Value)) return false;
     return true;
   }
 
@@ -60,7 +60,7 @@ public sealed class FDFAAHDCCDBCDBD : IMessage<FDFAAHDCCDBCDBD> {
   public override int GetHashCode() {
     int hash = 1;
     // Zero is skipped so that a default instance hashes to 1.
-    if (DHCDBGFFBHHCEEB != 0F) hash ^= DHCDBGFFBHHCEEB.GetHashCode();
+    if (Value != 0F) hash ^= Value.GetHashCode();
     return hash;
   }
 
@@ -71,17 +71,17 @@ public sealed class FDFAAHDCCDBCDBD : IMessage<FDFAAHDCCDBCDBD> {
 
   [DebuggerNonUserCode]
   public void WriteTo(CodedOutputStream output) {
-    if (DHCDBGFFBHHCEEB != 0F) {
+    if (Value != 0F) {
       // Tag 13 is field 1 with the fixed32 wire type. Zero is the default and is never written.
       output.WriteRawTag(13);
-      output.WriteFloat(DHCDBGFFBHHCEEB);
+      output.WriteFloat(Value);
     }
   }
 
   [DebuggerNonUserCode]
   public int CalculateSize() {
     int size = 0;
-    if (DHCDBGFFBHHCEEB != 0F) {
+    if (Value != 0F) {
       // One tag byte plus four float bytes, 5 in all. This must match what WriteTo emits.
       size += 1 + 4;
     }
@@ -92,8 +92,8 @@ public sealed class FDFAAHDCCDBCDBD : IMessage<FDFAAHDCCDBCDBD> {
   public void MergeFrom(FDFAAHDCCDBCDBD other) {
     if (other == null) return;
     // A zero in other counts as unset, so it never overwrites a value held here.
-    if (other.DHCDBGFFBHHCEEB != 0F) {
-      DHCDBGFFBHHCEEB = other.DHCDBGFFBHHCEEB;
+    if (other.Value != 0F) {
+      Value = other.Value;
     }
   }
 
@@ -107,7 +107,7 @@ public sealed class FDFAAHDCCDBCDBD : IMessage<FDFAAHDCCDBCDBD> {
         input.SkipLastField();
         break;
       case 13: {
-        DHCDBGFFBHHCEEB = input.ReadFloat();
+        Value = input.ReadFloat();
         break;
       }
       }
