@@ -13,10 +13,10 @@ using SCPackt;
 public sealed class CDFADFAHDEDACGG : pb::IMessage<CDFADFAHDEDACGG> {
     private static readonly pb::MessageParser<CDFADFAHDEDACGG> parser = new pb::MessageParser<CDFADFAHDEDACGG>(() => new CDFADFAHDEDACGG());
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public static pb::MessageParser<CDFADFAHDEDACGG> GDHGGAACBBFCEHE { get { return parser; } }
+    public static pb::MessageParser<CDFADFAHDEDACGG> Parser { get { return parser; } }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public static pbr::MessageDescriptor DCHCDFDGGBCACDG {
+    public static pbr::MessageDescriptor Descriptor {
         // Index 1 among the nested types of NotificationNotify; the position must stay in step
         // with the descriptor.
         get { return NotificationNotify.Descriptor.NestedTypes[1]; }
@@ -25,7 +25,7 @@ public sealed class CDFADFAHDEDACGG : pb::IMessage<CDFADFAHDEDACGG> {
     [DebuggerNonUserCode]
     pbr::MessageDescriptor pb::IMessage.Descriptor {
         get {
-            return CDFADFAHDEDACGG.DCHCDFDGGBCACDG;
+            return CDFADFAHDEDACGG.Descriptor;
         }
     }
 

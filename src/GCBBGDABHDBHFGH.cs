@@ -17,10 +17,10 @@ using SCPackt;
 public sealed class GCBBGDABHDBHFGH : pb::IMessage<GCBBGDABHDBHFGH> {
     private static readonly pb::MessageParser<GCBBGDABHDBHFGH> parser = new pb::MessageParser<GCBBGDABHDBHFGH>(() => new GCBBGDABHDBHFGH());
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public static pb::MessageParser<GCBBGDABHDBHFGH> GDHGGAACBBFCEHE { get { return parser; } }
+    public static pb::MessageParser<GCBBGDABHDBHFGH> Parser { get { return parser; } }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    public static pbr::MessageDescriptor DCHCDFDGGBCACDG {
+    public static pbr::MessageDescriptor Descriptor {
         // Descriptor lookup is by position, so this relies on the nested types of
         // NotificationNotify keeping their order; index 0 is this message.
         get { return NotificationNotify.Descriptor.NestedTypes[0]; }
@@ -29,7 +29,7 @@ public sealed class GCBBGDABHDBHFGH : pb::IMessage<GCBBGDABHDBHFGH> {
     [DebuggerNonUserCode]
     pbr::MessageDescriptor pb::IMessage.Descriptor {
         get {
-            return GCBBGDABHDBHFGH.DCHCDFDGGBCACDG;
+            return GCBBGDABHDBHFGH.Descriptor;
         }
     }
 
