@@ -4,7 +4,7 @@ using System.Security.Cryptography;
 /// Both Encrypt and Decrypt take the key explicitly, so one instance can work with keys other than
 /// PublicKey.
 /// </summary>
-public interface IRsaCipher : GDDEFEGEDDHFGFB
+public interface IRsaCipher : ICipher
 {
 	RSAParameters PublicKey
 	{
