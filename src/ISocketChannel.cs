@@ -1,6 +1,5 @@
 using System.Threading;
 using System.Threading.Tasks;
-using System.Runtime.CompilerServices;
 
 /// <summary>
 /// SocketInnerRpcClient：Socket消息通知。

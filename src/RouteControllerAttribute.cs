@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
 
 /// <summary>
 /// Only classes can carry this attribute, and subclasses inherit it.

@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 /// <summary>
 /// Reported through ConnectionFailed to tell a client timeout from a closed socket or network.
 /// </summary>

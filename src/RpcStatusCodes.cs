@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 /// <summary>
 /// Values follow the HTTP status code numbers, so 200 means success and 4xx or 5xx mean failure.
 /// </summary>
