@@ -125,9 +125,9 @@ namespace Selvovan.RpcSupport.Stubs
                     new Thread(() => ServeLoop(client)) { IsBackground = true, Name = "stub client" }.Start();
                 }
             }
-            catch (Exception e) when (e is SocketException || e is ObjectDisposedException)
+            catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException)
             {
-                // The listener was stopped.
+                // The listener was stopped, during an accept or before the next one.
             }
         }
 
